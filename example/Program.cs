@@ -39,7 +39,7 @@ namespace Dig {
 				GameObject.Frame(0.125F);
 				Console.WriteLine($"Scale {PopupBox.transform.localScale.x}, alpha {BlackBackground.color.a}");
 			}
-			Console.WriteLine("Hide accepted: " + Popup.Hide());
+			Console.WriteLine($"Hide accepted: {Popup.Hide()}");
 		}
 	}
 }

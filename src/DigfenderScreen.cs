@@ -1,4 +1,3 @@
-#define UNITY_ANDROID
 using UnityEngine;
 using System.Collections;
 using Dig.Common;
